@@ -31,7 +31,7 @@ namespace Zalrotro
             }
             else
             {
-                HidePreloader();
+                OnConnectFinished(null);
             }
         }
 
@@ -47,12 +47,14 @@ namespace Zalrotro
             HidePreloader();
             // Unsubscribe so that a later connection event does not load the first scene again.
             UM_GameServiceManager.OnPlayerConnected -= OnPlayerConnected;
+            UM_GameServiceManager.OnPlayerDisconnected -= OnPlayerDisconnected;
         }
 
         private void OnPlayerDisconnected()
         {
             AndroidNativeUtility.ShowPreloader("Loading", "Please wait...");
             HidePreloader();
+            UM_GameServiceManager.OnPlayerConnected -= OnPlayerConnected;
             UM_GameServiceManager.OnPlayerDisconnected -= OnPlayerDisconnected;
         }
 

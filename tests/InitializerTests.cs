@@ -21,12 +21,14 @@ namespace Zalrotro
         [Theory]
         [InlineData("")]
         [InlineData("purchases")]
+        [InlineData("services")]
         [InlineData("services purchases")]
         public void StartLoadsFirstLevel(string args)
         {
             Start(args);
             Assert.Equal("MainMenu", SceneManager.Loaded);
             Assert.Null(UM_InAppPurchaseManager.Client.OnServiceConnected);
+            Assert.Null(UM_GameServiceManager.OnPlayerConnected);
         }
 
         [Fact]
@@ -38,6 +40,7 @@ namespace Zalrotro
             UM_GameServiceManager.OnPlayerConnected();
             Assert.Equal("MainMenu", SceneManager.Loaded);
             Assert.Null(UM_GameServiceManager.OnPlayerConnected);
+            Assert.Null(UM_GameServiceManager.OnPlayerDisconnected);
         }
     }
 }
